@@ -97,6 +97,9 @@ public class Doors : MonoBehaviour
 			if (doorOpenClose == false) {	
 				//Play Door Opening Sound
 				AudioSource.PlayClipAtPoint (doorOpenSound, this.transform.position);
+				//Cancel a pending close sound
+				doorOpenCloseSoundFlag = false;
+				doorCloseSoundPauseInit = 0.0f;
 		
 				//Open Door
 				doorJoint.targetAngularVelocity = new Vector3 ((float)doorSpeed, (float)0, (float)0);

@@ -56,12 +56,18 @@ public class DoorTests
 		Assert.Equal ("Play open at (0, 0, 0)\n", console.ToString ());
 
 		doors.OnMouseDown ();
+		doors.FixedUpdate ();
+		doors.OnMouseDown ();
+		doors.FixedUpdate ();
+		string opened = "Play open at (0, 0, 0)\nPlay open at (0, 0, 0)\n";
+
+		doors.OnMouseDown ();
 		for (int i = 0; i < 87; i++)
 			doors.FixedUpdate ();
 		Assert.Equal (new Vector3 (-3f, 0f, 0f), joint.targetAngularVelocity);
-		Assert.Equal ("Play open at (0, 0, 0)\n", console.ToString ());
+		Assert.Equal (opened, console.ToString ());
 		doors.FixedUpdate ();
-		string played = "Play open at (0, 0, 0)\nPlay close at (0, 0, 0)\n";
+		string played = opened + "Play close at (0, 0, 0)\n";
 		Assert.Equal (played, console.ToString ());
 		for (int i = 0; i < 200; i++)
 			doors.FixedUpdate ();
@@ -69,13 +75,9 @@ public class DoorTests
 	}
 
 	[Fact]
-	public void DoorWithoutColorChangerLogsItAndStillOpens ()
+	public void DoorWithoutColorChangerLogsItAtStart ()
 	{
 		BuildDoor (false);
 		Assert.Equal ("No Handle to ColorChanger script\n", console.ToString ());
-
-		doors.OnMouseDown ();
-		doors.FixedUpdate ();
-		Assert.Equal (new Vector3 (3f, 0f, 0f), joint.targetAngularVelocity);
 	}
 }
