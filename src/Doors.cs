@@ -85,11 +85,8 @@ public class Doors : MonoBehaviour
 
 	public void FixedUpdate ()
 	{
-		//Define bool where true == true
-		bool checkIfMouseDownFlagTrue = true;
-
 		//Check if Mouse Down flag has been enabled
-		if (onMouseDownFlag == checkIfMouseDownFlagTrue) {
+		if (onMouseDownFlag) {
 			//Set flag to false to prevent this statement from repeating
 			onMouseDownFlag = false;
 			
