@@ -99,14 +99,14 @@ public class Doors : MonoBehaviour
 				doorCloseSoundPauseInit = 0.0f;
 		
 				//Open Door
-				doorJoint.targetAngularVelocity = new Vector3 ((float)doorSpeed, (float)0, (float)0);
+				doorJoint.targetAngularVelocity = new Vector3 (doorSpeed, 0, 0);
 			} 
 			else {
 				//Set Flag of Door Closing True
 				doorOpenCloseSoundFlag = true;
 	
 				//Close Door
-				doorJoint.targetAngularVelocity = new Vector3 (doorSpeed * -1, (float)0, (float)0);
+				doorJoint.targetAngularVelocity = new Vector3 (doorSpeed * -1, 0, 0);
 			}
 		}
 
